@@ -48,8 +48,12 @@ namespace FileStream
                     // every loop should be one file, exit when done
                     while ((ze = zf.GetNextEntry()) != null)
                     {
-                        // Each entry name is joined to baseDir, so a nested name needs its folder
-                        // to exist.
+                        // Each entry name is joined to baseDir; its folder is created first, and a
+                        // folder entry needs nothing more.
+                        Directory.CreateDirectory(
+                            Path.GetDirectoryName(Path.GetFullPath(Path.Combine(baseDir, ze.Name))));
+                        if (ze.IsDirectory)
+                            continue;
                         using (var fsf = new System.IO.FileStream(Path.Combine(baseDir, ze.Name), FileMode.Create, FileAccess.Write))
                         {
                             int size = 2048;
